@@ -1,0 +1,45 @@
+using dalnefen.Toolkit14;
+using CommunityToolkit.Authentication;
+using FFmpegInteropX;
+using GenHTTP.Api.Content;
+using GenHTTP.Api.Content.IO;
+using GenHTTP.Api.Protocol;
+using GenHTTP.Modules.Authentication;
+using GenHTTP.Modules.Authentication.Basic;
+using GenHTTP.Modules.Conversion;
+using GenHTTP.Modules.Directories;
+using GenHTTP.Modules.IO;
+using GenHTTP.Modules.Layouting;
+using GenHTTP.Modules.Pages.Html;
+using GenHTTP.Modules.Security;
+using GenHTTP.Modules.Sessions;
+using Markdig.Extensions.TaskLists;
+using Microsoft.AspNetCore.Routing;
+using System.Collections.Concurrent;
+using System.Diagnostics.Metrics;
+using System.Security.Cryptography;
+using System.Text.Json;
+
+
+namespace WhisperUI;
+
+public class HTTP
+{
+    /// <summary>
+    /// ConcurrentBag allows adds from several threads without a lock, but it keeps no order.
+    /// </summary>
+    private ConcurrentBag<FileMonitor> fileMonitors = [];
+
+    public async Task StopAsync()
+    {
+    }
+
+    /// <summary>
+    /// ListenIP and Port are passed as strings, and IsRunnning is a callback that takes a running
+    /// flag.
+    /// </summary>
+    public void Start(bool UseCors, IMessageHub _messageHub, ISMSAppSettings appSettings, Dictionary<string, string> Folders, ICustomEvent CustomEvent, Action<bool> IsRunnning, string ListenIP,  string Port)
+    {
+       
+    }
+}
