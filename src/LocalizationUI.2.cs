@@ -1,9 +1,5 @@
-using dalnefen.Plugins;
 using dalnefen.Toolkit14;
 using dalnefen.Toolkit14.SetttingsGroup;
-using CommunityToolkit.Mvvm.ComponentModel;
-using ComputeSharp.WinUI.Loading;
-using MonoTorrent;
 using System.Security;
 
 namespace WhisperUI;
@@ -12,7 +8,7 @@ namespace WhisperUI;
 /// Display texts for the photo cleaner and the batch resizer. Each key is the property name taken
 /// with nameof, so renaming a property also renames its key.
 /// </summary>
-public static class LocalizationUI
+public static partial class LocalizationUI
 {
     private static Translatable[]? _cachedTranslatables;
     private static readonly object _cacheLock = new();

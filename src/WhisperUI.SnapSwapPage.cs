@@ -6,16 +6,10 @@ using dalnefen.Toolkit14;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Dispatching;
-using ComputeSharp;
-using ComputeSharp.WinUI;
-using FFmpegInteropX;
 using System.Runtime.InteropServices;
 using System.Resources;
-using SixLabors.ImageSharp;
-using SixLabors.ImageSharp.PixelFormats;
 using Windows.Media.Playback;
 using Windows.Media.Core;
-using dalnefen.ScorpioPlayer.Core;
 
 namespace WhisperUI;
 
