@@ -57,7 +57,7 @@ public sealed partial class SnapSwapPage : Page
 
     private async void Save_Click(object sender, RoutedEventArgs e)
     {
-        var picker = new FileSavePicker { SuggestedFileName = Path.GetFileNameWithoutExtension(_viewModel.ResultPath) };
+        var picker = new FileSavePicker { SuggestedFileName = Path.GetFileName(_viewModel.ResultPath) };
         picker.FileTypeChoices.Add("JPEG", [".jpg"]);
         picker.Initialize();
         if (await picker.PickSaveFileAsync() is StorageFile file)
