@@ -6,8 +6,6 @@
 #include <string.h>
 
 static char last_error[1024];
-static char detector[64];
-static float detector_score;
 
 static int fail(const char *what, const char *path)
 {
@@ -32,14 +30,13 @@ static FILE *open_image(const char *path)
     return NULL;
 }
 
+/* Without a face detector, the detector settings have nothing to act on. */
 void facefusion_set_detector(const char *model_name)
 {
-    snprintf(detector, sizeof detector, "%s", model_name);
 }
 
 void facefusion_set_detector_score(float score)
 {
-    detector_score = score;
 }
 
 int facefusion_init(const char *model_dir)
