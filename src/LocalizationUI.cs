@@ -87,7 +87,7 @@ public static partial class LocalizationUI
         => new SetttingsGroup.Translatable { Key = "FaceBlend_Photo", DisplayName = "Photo" };
 
     public static ITranslatable FaceBlend_BWPhoto
-        => new SetttingsGroup.Translatable { Key = "FaceBlend_BWPhoto", DisplayName = "Black &amp; White Photo" };
+        => new SetttingsGroup.Translatable { Key = "FaceBlend_BWPhoto", DisplayName = "Black & White Photo" };
 
     public static ITranslatable FaceBlend_DropFacePhoto
         => new SetttingsGroup.Translatable { Key = "FaceBlend_DropFacePhoto", DisplayName = "Drop the face photo" };

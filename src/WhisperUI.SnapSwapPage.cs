@@ -17,8 +17,7 @@ public class SnapSwapPageViewModel : ViewModelBase
 {
     public SnapSwapPageViewModel()
     {
-        // The returned Task is discarded, so exceptions thrown inside RunSwapAsync are not
-        // observed here.
+        // The returned Task is discarded; RunSwapAsync reports its own failures in StatusText.
         SwapCommand  = new(_ =>
         {
             RunSwapAsync();
@@ -183,6 +182,10 @@ public class SnapSwapPageViewModel : ViewModelBase
                 StatusText = string.Format(XamarinExtension.Translate(LocalizationUI.SnapSwap_StatusSwapFailed), FaceFusionInterop.GetError());
                 _debugTcpServer?.BroadcastEvent("{\"type\":\"error\",\"content\":\"swap failed\"}");
             }
+        }
+        catch (Exception ex)
+        {
+            StatusText = string.Format(XamarinExtension.Translate(LocalizationUI.SnapSwap_StatusSwapFailed), ex.Message);
         }
         finally
         {
