@@ -10,9 +10,8 @@ public class BoolToBrushConverter : IValueConverter
 
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        if(value is bool) 
+        if(value is bool d) 
         {
-            var d = (bool)value;
             if(d is false)
                 return FalseBrush;
             else

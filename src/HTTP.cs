@@ -30,10 +30,10 @@ public class HTTP
     }
 
     /// <summary>
-    /// ListenIP and Port are passed as strings, and IsRunnning is a callback that takes a running
+    /// ListenIP and Port are passed as strings, and IsRunning is a callback that takes a running
     /// flag.
     /// </summary>
-    public void Start(bool UseCors, IMessageHub _messageHub, ISMSAppSettings appSettings, Dictionary<string, string> Folders, ICustomEvent CustomEvent, Action<bool> IsRunnning, string ListenIP,  string Port)
+    public void Start(bool UseCors, IMessageHub _messageHub, ISMSAppSettings appSettings, Dictionary<string, string> Folders, ICustomEvent CustomEvent, Action<bool> IsRunning, string ListenIP,  string Port)
     {
         var builder = WebApplication.CreateSlimBuilder();
         builder.WebHost.UseUrls($"http://{ListenIP}:{Port}");
@@ -53,14 +53,14 @@ public class HTTP
                 EnableDirectoryBrowsing = true,
             });
         }
-        server.Lifetime.ApplicationStarted.Register(() => IsRunnning(true));
-        server.Lifetime.ApplicationStopped.Register(() => IsRunnning(false));
+        server.Lifetime.ApplicationStarted.Register(() => IsRunning(true));
+        server.Lifetime.ApplicationStopped.Register(() => IsRunning(false));
 
         _server = server;
         server.StartAsync().ContinueWith(start =>
         {
             if (start.IsFaulted)
-                IsRunnning(false);
+                IsRunning(false);
         });
     }
 }
